@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace torrorel
 {
-    class ListingQueries
+    public class ListingQueries
     {
         Database data = new Database();
         string strQuery = "";

@@ -6,7 +6,7 @@ namespace torrorel
     /// Each method sets the shared StrSql field and then runs it, so one instance should not run
     /// two statements at the same time.
     /// </summary>
-    class Manage
+    public class Manage
     {
          private string StrSql = "";
          Database data = new Database();

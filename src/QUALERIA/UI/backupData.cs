@@ -8,7 +8,7 @@ namespace QUALERIA.UI
 /// Copies the whole database file in either direction; no connection is opened, so the file should
 /// not be in use during the copy.
 /// </summary>
-class backupData//数据恢复类
+public class backupData//数据恢复类
     {
         /// <summary>
         /// 备份数据库

@@ -8,7 +8,7 @@ namespace torrorel.common
     /// Data access for the Emp, CZ, Operator, Log, QX and lookup-list tables; each method sets the
     /// shared strSql field and then runs it, so one instance should run one statement at a time.
     /// </summary>
-    class ManageEmp
+    public class ManageEmp
     {
         string strSql = "";
 
