@@ -96,15 +96,15 @@ data.MakeInParam("@id1",OleDbType.VarChar, id),
 
         #region memberList操作
         /// <summary>
-        /// Always inserts the fixed name "123" into [CZ]; nothing from the caller is stored.
+        /// Inserts the given name into [CZ].
         /// </summary>
-        public int InsertCZ()
+        public int InsertCZ(string Name)
         {
             // The placeholder is named @id but fills the [Name] column.
             strSql = "insert into [CZ]([Name]) values(@id)";
             OleDbParameter[] parameters = 
             {                
-                 data.MakeInParam("@id",OleDbType.VarChar, "123"),
+                 data.MakeInParam("@id",OleDbType.VarChar, Name),
             };
             return data.RunSql(strSql, parameters);
         }
