@@ -214,3 +214,18 @@ namespace Microsoft.Office.Interop.Excel
         public object Size { get; set; }
     }
 }
+
+// Stand-in for the COM side of the Excel interop: ExcelHelper hands each range it is done with to
+// Marshal.ReleaseComObject to free Excel's reference. The objects above hold no COM reference, and
+// Mono's Marshal throws for anything that is not a COM object, so here there is nothing to release.
+namespace System.Runtime.InteropServices
+{
+    internal static class Marshal
+    {
+        // Returns the count of references left, none.
+        public static int ReleaseComObject(object o)
+        {
+            return 0;
+        }
+    }
+}
