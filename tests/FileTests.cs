@@ -52,14 +52,15 @@ namespace torrorel.Tests
         [Fact]
         public void GridExportWritesTheHeaderTextsAndCells()
         {
-            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            DataGridView grid = new DataGridView();
             grid.Columns.Add("Name", "来源");
             grid.Columns.Add("Count", "数量");
             grid.Rows.Add("上门", 3);
-            grid.Rows.Add("电话", 5);
+            grid.Rows.Add("电话");
 
+            // An empty cell, and the new-row placeholder counted in Rows, export as empty cells.
             ExcelHelper.Export(grid, copy);
-            Assert.Equal(new[] { "来源\t数量", "上门\t3", "电话\t5" }, File.ReadAllLines(copy));
+            Assert.Equal(new[] { "来源\t数量", "上门\t3", "电话\t", "\t" }, File.ReadAllLines(copy));
         }
     }
 }

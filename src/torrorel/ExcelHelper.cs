@@ -81,6 +81,7 @@ namespace torrorel
             }
             finally
             {
+                excelApp.DisplayAlerts = false;
                 ((Excel._Application)excelApp).Quit();
                 GC.Collect();
             }
@@ -156,7 +157,7 @@ namespace torrorel
                     columnIndex = 1;
                     for (int colNum = 0; colNum < columnCounts; colNum++)
                     {
-                        excelApp.Cells[rowIndex, columnIndex] = dt.Rows[rowNum].Cells[colNum].Value.ToString();
+                        excelApp.Cells[rowIndex, columnIndex] = Convert.ToString(dt.Rows[rowNum].Cells[colNum].Value);
                         columnIndex++;
                     }
                     rowIndex++;
@@ -172,6 +173,7 @@ namespace torrorel
             }
             finally
             {
+                excelApp.DisplayAlerts = false;
                 ((Excel._Application)excelApp).Quit();
                 GC.Collect();
             }
@@ -221,8 +223,10 @@ namespace torrorel
             excel.Visible = false;
             System.Globalization.CultureInfo CurrentCI = System.Threading.Thread.CurrentThread.CurrentCulture;
             // The Excel calls run under en-US. The thread's culture is saved first and restored
-            // only after the completion message.
+            // after the completion message, or when the export fails, once Excel has quit.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook xBk = excel.Workbooks.Add(Nothing);
             Microsoft.Office.Interop.Excel.Worksheet xSt = (Microsoft.Office.Interop.Excel.Worksheet)xBk.Worksheets.Add(Nothing, Nothing, Nothing, Nothing);
             xSt.Name = "Sheet";//存储的sheet表名称
@@ -252,7 +256,7 @@ namespace torrorel
                     {
                         // The leading apostrophe makes Excel keep each value as text. For example,
                         // "007" stays "007" instead of becoming the number 7.
-                        obj[i, j] = "'" + grd[j, i + icount].Value.ToString();
+                        obj[i, j] = "'" + Convert.ToString(grd[j, i + icount].Value);
                     }
                     // Pumping messages per row keeps the form responsive during long exports.
                     Application.DoEvents();
@@ -270,7 +274,14 @@ namespace torrorel
             xCells = null;
 
             MessageBox.Show("数据已经成功导出到：" + saveFileDialog.FileName.ToString(), "导出完成", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
+            }
+            finally
+            {
+                excel.DisplayAlerts = false;
+                excel.Workbooks.Close();
+                ((Microsoft.Office.Interop.Excel._Application)excel).Quit();
+                System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
+            }
             GC.Collect();
         }
 
