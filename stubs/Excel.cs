@@ -117,23 +117,11 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(this, 1, 1, int.MaxValue, int.MaxValue); }
         }
 
-        // Each corner is a cell Range or an address such as "A2"; a missing second corner makes
-        // the range the first cell alone.
+        // Each corner is a cell Range.
         public Range get_Range(object Cell1, object Cell2)
         {
-            Range first = Corner(Cell1);
-            Range last = Cell2 is Range || Cell2 is string ? Corner(Cell2) : first;
+            Range first = (Range)Cell1, last = (Range)Cell2;
             return new Range(this, first.Row, first.Column, last.Row, last.Column);
-        }
-
-        Range Corner(object cell)
-        {
-            Range range = cell as Range;
-            if (range != null) return range;
-            string address = ((string)cell).ToUpperInvariant();
-            int letters = address.TakeWhile(char.IsLetter).Count();
-            int column = address.Take(letters).Aggregate(0, (n, ch) => n * 26 + ch - 'A' + 1);
-            return new Range(this, int.Parse(address.Substring(letters)), column, 0, 0);
         }
 
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword,

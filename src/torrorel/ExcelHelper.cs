@@ -201,7 +201,6 @@ namespace torrorel
             
              }
 
-            DataGridView grd = gridView1;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Execl files (*.xls)|*.xls";
             saveFileDialog.FilterIndex = 0;
@@ -231,16 +230,15 @@ namespace torrorel
             Microsoft.Office.Interop.Excel.Worksheet xSt = (Microsoft.Office.Interop.Excel.Worksheet)xBk.Worksheets.Add(Nothing, Nothing, Nothing, Nothing);
             xSt.Name = "Sheet";//存储的sheet表名称
             // 填充表头
-            for (int i = 0; i < grd.ColumnCount; i++)
+            for (int i = 0; i < gridView1.ColumnCount; i++)
             {
-                xSt.Cells[1, i + 1] = grd.Columns[i].HeaderText.ToString();
+                xSt.Cells[1, i + 1] = gridView1.Columns[i].HeaderText;
                
             }
 
-            Microsoft.Office.Interop.Excel.Range xCells = (Microsoft.Office.Interop.Excel.Range)xSt.get_Range("A2", Nothing);
-            xCells = null;
-            int rowCount = grd.RowCount, icount = 0, count = 0, divisor = 1000;// rowCount总行数 icount起始行 count本次存储的数量 divisor每次最多存储的数量（前提：保证一次读取的数据不超出内存）
-            int columnsCount = grd.ColumnCount;
+            Microsoft.Office.Interop.Excel.Range xCells = null;
+            int rowCount = gridView1.RowCount, icount = 0, count = 0, divisor = 1000;// rowCount总行数 icount起始行 count本次存储的数量 divisor每次最多存储的数量（前提：保证一次读取的数据不超出内存）
+            int columnsCount = gridView1.ColumnCount;
             // One buffer of divisor rows is allocated and reused for every batch, so memory stays
             // bounded whatever the row count.
             object[,] obj = new object[divisor, columnsCount];
@@ -256,7 +254,7 @@ namespace torrorel
                     {
                         // The leading apostrophe makes Excel keep each value as text. For example,
                         // "007" stays "007" instead of becoming the number 7.
-                        obj[i, j] = "'" + Convert.ToString(grd[j, i + icount].Value);
+                        obj[i, j] = "'" + Convert.ToString(gridView1[j, i + icount].Value);
                     }
                     // Pumping messages per row keeps the form responsive during long exports.
                     Application.DoEvents();
@@ -273,7 +271,7 @@ namespace torrorel
                 Marshal.ReleaseComObject(xCells);
             xCells = null;
 
-            MessageBox.Show("数据已经成功导出到：" + saveFileDialog.FileName.ToString(), "导出完成", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("数据已经成功导出到：" + filename, "导出完成", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
