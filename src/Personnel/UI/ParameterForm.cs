@@ -60,7 +60,7 @@ namespace Personnel.UI
         {
             try
             {
-                string Xv = "";
+                string strSql = "";
                 // this.Text was set from CSMC[0] in Load, so the title string alone picks the
                 // table; a title matching none of the branches saves nothing, yet the dialog still
                 // closes.
@@ -68,10 +68,10 @@ namespace Personnel.UI
                 {
                     if (this.Text == "房屋来源")
                     {
-                        Xv = "insert into [Source]([Name]) values(@Name)";
+                        strSql = "insert into [Source]([Name]) values(@Name)";
                         // The database call runs before the grid is touched, so if it throws, no
                         // row is added and the dialog stays open with the error shown.
-                        manageEmp.InsertXX(Xv,textBox1.Text.Trim());
+                        manageEmp.InsertXX(strSql,textBox1.Text.Trim());
                         // Appends one row, then fills column 0 of the last row, which is that new
                         // row.
                         dgv.Rows.Add(1);
@@ -81,78 +81,78 @@ namespace Personnel.UI
                     }
                     if (this.Text == "房屋状态")
                     {
-                        Xv = "insert into [State]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [State]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "物业用途")
                     {
-                        Xv = "insert into [WYYT]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [WYYT]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "物业类别")
                     {
-                        Xv = "insert into [WYLB]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [WYLB]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "装修程度")
                     {
-                        Xv = "insert into [ZXCD]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [ZXCD]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "所属区域")
                     {
-                        Xv = "insert into [SSQY]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [SSQY]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "房屋类型")
                     {
-                        Xv = "insert into [FWLX]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [FWLX]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "配套设施")
                     {
-                        Xv = "insert into [PTSS]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [PTSS]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "客户状态")
                     {
-                        Xv = "insert into [KHZT]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [KHZT]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "跟进方式")
                     {
-                        Xv = "insert into [GJFS]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [GJFS]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "付款方式")
                     {
-                        Xv = "insert into [FKFS]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [FKFS]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "分成说明")
                     {
-                        Xv = "insert into [FCSM]([Name]) values(@Name)";
-                        manageEmp.InsertXX(Xv, textBox1.Text.Trim());
+                        strSql = "insert into [FCSM]([Name]) values(@Name)";
+                        manageEmp.InsertXX(strSql, textBox1.Text.Trim());
                         dgv.Rows.Add(1);
                         dgv.Rows[dgv.RowCount - 1].Cells[0].Value = textBox1.Text.Trim();
                     }
@@ -165,8 +165,8 @@ namespace Personnel.UI
                     {
                         // The row is found by its old name (CSMC[1]), not by a key, so every row
                         // in the table holding that name is renamed together.
-                        Xv = "update [Source] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv,textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [Source] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql,textBox1.Text.Trim(), CSMC[1]);
                         // Writes to the grid's current row, so the caller must keep selected the
                         // row it took CSMC[1] from while this dialog is open; with no current row
                         // this throws and the catch below shows the message.
@@ -174,68 +174,68 @@ namespace Personnel.UI
                     }
                     if (this.Text == "房屋状态")
                     {
-                        Xv = "update [State] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [State] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "物业用途")
                     {
-                        Xv = "update [WYYT] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [WYYT] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "物业类别")
                     {
-                        Xv = "update [WYLB] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [WYLB] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "装修程度")
                     {
-                        Xv = "update [ZXCD] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [ZXCD] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "所属区域")
                     {
-                        Xv = "update [SSQY] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [SSQY] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "房屋类型")
                     {
-                        Xv = "update [FWLX] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [FWLX] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "配套设施")
                     {
-                        Xv = "update [PTSS] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [PTSS] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "客户状态")
                     {
-                        Xv = "update [KHZT] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [KHZT] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "跟进方式")
                     {
-                        Xv = "update [GJFS] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [GJFS] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "付款方式")
                     {
-                        Xv = "update [FKFS] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [FKFS] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                     if (this.Text == "分成说明")
                     {
-                        Xv = "update [FCSM] set [Name]=@Name where [Name]=@Name1";
-                        manageEmp.UpdateXX(Xv, textBox1.Text.Trim(), CSMC[1]);
+                        strSql = "update [FCSM] set [Name]=@Name where [Name]=@Name1";
+                        manageEmp.UpdateXX(strSql, textBox1.Text.Trim(), CSMC[1]);
                         dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value = textBox1.Text.Trim();
                     }
                 }
